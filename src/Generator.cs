@@ -11,9 +11,6 @@ public class Generator : MonoBehaviour {
     public List<string> outputs;
 	// Use this for initialization
 	void Start () {
-        // Generate runs before the saved lists are read, so the first line always comes from the
-        // lists set on the component, not from saved ones.
-        Generate();
         // Only the key "adjectives0" decides this, so with an empty adjective list the lists are
         // saved again on every run.
         if (PlayerPrefs.HasKey("adjectives0") == false)
@@ -101,6 +98,7 @@ public class Generator : MonoBehaviour {
             }
 
         }
+        Generate();
 	}
 
     public void Generate()

@@ -33,6 +33,7 @@ public class GeneratorTests
         Assert.Equal(new[] { "Red", "Blue" }, later.adjectives);
         Assert.Equal(new[] { "Fox" }, later.nouns);
         Assert.Equal(new[] { "Doom" }, later.endings);
+        Assert.Matches("^(Red|Blue) Fox Doom, (Red|Blue) Fox Doom$", later.output.text);
     }
 
     [Fact]
